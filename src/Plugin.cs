@@ -13,6 +13,7 @@ namespace JotunnModStub
     /// localized name and description keys must match the translation keys added in Awake, minus
     /// the leading "$".
     /// </summary>
+    [BepInPlugin("JotunnModStub.Plugin", "Plugin", "1.0.0")]
     internal class Plugin : BaseUnityPlugin
     {
         // Localization instance used to register the translations
