@@ -1,4 +1,4 @@
-// Stand-ins for Unity, BepInEx and Jotunn, which no registry here serves: only what the plugin calls and the start reads.
+// Stand-ins for Unity, BepInEx and Jotunn, which no registry here serves.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
